@@ -1,0 +1,8 @@
+namespace WelbeVel.LoadingScreen.Api
+{
+    public enum LoadMode
+    {
+        Single,
+        Additive
+    }
+}
