@@ -24,7 +24,7 @@ namespace WelbeVel.LoadingScreen.Api
 
         public float Progress
         {
-            get { return 0; }
+            get { return _loadingScreen.Progress; }
         }
 
         public void HideLoadingScreen()

@@ -1,0 +1,9 @@
+using System;
+
+namespace WelbeVel.Ads.Api
+{
+    public interface IAdHandler
+    {
+        void ShowInterstitialAd(Action onAdComplete, Action onAdFail);
+    }
+}
