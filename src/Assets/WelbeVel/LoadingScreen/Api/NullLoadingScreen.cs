@@ -1,4 +1,3 @@
-using System;
 using WelbeVel.Ads.Api;
 using WelbeVel.Analytics.Api;
 
@@ -33,9 +32,7 @@ namespace WelbeVel.LoadingScreen.Api
 
         public void LoadSceneWithoutLoadingScreen(string name)
         {
-            Action onAdComplete = () => { };
-            Action onAdFail = () => { };
-            _adHandler.ShowInterstitialAd(onAdComplete, onAdFail);
+            _adHandler.ShowInterstitialAd(() => { }, () => { });
             _analyticsHandler.LogScreen(name);
             _sceneLoader.LoadScene(name, LoadMode.Single);
         }
